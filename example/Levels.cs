@@ -1,0 +1,161 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Creates each level's objects and fills the scripts' fields, as a Unity scene would. The art is
+/// blank placeholders named after their field and index, so the output can say which is shown.
+/// </summary>
+public static class Levels
+{
+	/// <summary>Builds the level and says what it is.</summary>
+	public static string Build (int index)
+	{
+		switch (index) {
+		case 0:
+			GameObject menu = Engine.Create ("Start Menu", null, typeof(startmenuScript));
+			startmenuScript start = menu.GetComponent<startmenuScript> ();
+			start.playText = Button ("Play");
+			start.exittext = Button ("Exit");
+			start.instructtext = Button ("Instructions");
+			return "the start menu (playGame, Instruct, exitGame)";
+		case 1:
+			GameObject instructions = Engine.Create ("Instructions", null, typeof(instrucMenuScript));
+			instrucMenuScript buttons = instructions.GetComponent<instrucMenuScript> ();
+			buttons.playText = Button ("Play");
+			buttons.exittext = Button ("Exit");
+			buttons.MainMenutext = Button ("Main Menu");
+			GameObject hand = Engine.Create ("Hand", null, typeof(Image), typeof(handInstructions));
+			hand.GetComponent<handInstructions> ().hands = Sprites ("hands", 7);
+			hand.GetComponent<handInstructions> ().bonusHands = Sprites ("bonusHands", 24);
+			Image image = hand.GetComponent<Image> ();
+			Game.Watch ("hand", () => image.sprite == null ? null : image.sprite.name);
+			return "the instructions (playGame, MainMenu, Demo, exitGame)";
+		case 2:
+			Ward ();
+			return "the ward";
+		case 3:
+		case 4:
+		case 5:
+		case 6:
+			Engine.Create ("End Screen", null, typeof(applicationManager));
+			return "the end (Menu, Exit)";
+		default:
+			return "the Demo; nothing in the scripts says what it holds, so it holds nothing of the game's to run";
+		}
+	}
+
+	static void Ward ()
+	{
+		GameObject controller = Engine.Create ("GameController", null, typeof(CharactersInOut), typeof(AudioSource));
+		controller.tag = "GameController";
+		GameObject doc = Engine.Create ("Doc", controller, typeof(DocManager), typeof(Dialogue), typeof(AudioSource));
+		GameObject endDoc = Engine.Create ("EndDoc", controller, typeof(EndDocManager), typeof(EndDocDialogue));
+		GameObject nurse = Engine.Create ("Nurse", controller, typeof(NurseManager), typeof(NurseDialogue1), typeof(AudioSource));
+		GameObject mom = Engine.Create ("Mom", controller, typeof(momManager), typeof(MomDialogue), typeof(AudioSource));
+		GameObject priest = Engine.Create ("Priest", controller, typeof(PriestManager), typeof(PriestDialogue), typeof(AudioSource));
+		GameObject accident = Engine.Create ("Accident", controller, typeof(AccidentManager), typeof(AccidentDialogue), typeof(AudioSource));
+		CharactersInOut people = controller.GetComponent<CharactersInOut> ();
+		people.Doc = doc;
+		people.endDoc = endDoc;
+		people.Nurse = nurse;
+		people.Mom = mom;
+		people.Priest = priest;
+		people.Accident = accident;
+		// Above the doctor's 10 s walk out, so that he is gone before day 2 begins.
+		people.countTo = 12;
+		doc.GetComponent<DocManager> ().voice = Clips ("voice", 2);
+
+		GameObject hand = Engine.Create ("Hand", null, typeof(fingers), typeof(SpriteRenderer), typeof(AudioSource));
+		fingers signs = hand.GetComponent<fingers> ();
+		signs.hands = Sprites ("hands", 7);
+		signs.bonusHands = Sprites ("bonusHands", 24);
+		signs.button = Sprites ("button", 2);
+		signs.bar = Engine.Create ("Bar", null);
+		signs.realBar = Engine.Create ("Real Bar", null);
+		// A sign held for about a second counts.
+		signs.reactionTime = 0.5f;
+		signs.waitReturn = 0.3f;
+		signs.waitBarFill = 1;
+		GameObject button = Engine.Create ("Button", hand, typeof(SpriteRenderer), typeof(ButtonUpDown));
+		button.transform.position = new Vector3 (0, 3.6f, 0);
+		button.GetComponent<ButtonUpDown> ().Nurse = nurse;
+
+		GameObject text = Engine.Create ("Text", null, typeof(Text), typeof(LookForText));
+		text.GetComponent<LookForText> ().texties = text;
+		text.GetComponent<LookForText> ().image = Engine.Create ("Speech", null, typeof(Image));
+		doc.GetComponent<DocManager> ().hand = hand;
+		doc.GetComponent<DocManager> ().theBirdIsTheWord = text;
+		endDoc.GetComponent<EndDocManager> ().hand = hand;
+		endDoc.GetComponent<EndDocManager> ().theBirdIsTheWord = text;
+		nurse.GetComponent<NurseManager> ().hand = hand;
+		nurse.GetComponent<NurseManager> ().theBirdIsTheWord = text;
+		mom.GetComponent<momManager> ().hand = hand;
+		mom.GetComponent<momManager> ().theBirdIsTheWord = text;
+		priest.GetComponent<PriestManager> ().hand = hand;
+		priest.GetComponent<PriestManager> ().theBirdIsTheWord = text;
+		accident.GetComponent<AccidentManager> ().hand = hand;
+		accident.GetComponent<AccidentManager> ().theBirdIsTheWord = text;
+
+		GameObject heart = Engine.Create ("Heart", null, typeof(Beep), typeof(SpriteRenderer), typeof(AudioSource));
+		Beep beep = heart.GetComponent<Beep> ();
+		beep.bleepy = Sprites ("bleepy", 8);
+		beep.flat = Sprites ("flat", 4);
+		beep.audi = Clips ("audi", 2);
+		// Less than the 0.1 that a fast death fade takes off, so that it ends on the flat line.
+		beep.bleepSpeed = 0.15f;
+		beep.speedToFlatLine = 0.08f;
+		Engine.Create ("Fade", null, typeof(fade), typeof(SpriteRenderer)).GetComponent<fade> ().heart = heart;
+
+		// Each lasts about 400 s from full; the nurse refills the drip and empties the bag.
+		GameObject drip = Engine.Create ("Drip", null, typeof(DripLife));
+		drip.transform.localScale = new Vector3 (1, 4, 1);
+		drip.GetComponent<DripLife> ().GoDownSpeed = 0.01f;
+		GameObject wee = Engine.Create ("Wee", null, typeof(PeeFuller));
+		wee.transform.localScale = new Vector3 (1, 4.3f, 1);
+		wee.GetComponent<PeeFuller> ().GoUpSpeed = 0.01f;
+		nurse.GetComponent<NurseManager> ().drip = drip;
+		nurse.GetComponent<NurseManager> ().wee = wee;
+
+		GameObject speed = Engine.Create ("Text Speed", null, typeof(Scrollbar), typeof(BarToSpeed));
+		speed.GetComponent<Scrollbar> ().value = 0.5f;
+		BarToSpeed speeds = speed.GetComponent<BarToSpeed> ();
+		speeds.doc1 = doc;
+		speeds.doc2 = endDoc;
+		speeds.Nurse = nurse;
+		speeds.Jeff = accident;
+		speeds.Mom = mom;
+		speeds.Priest = priest;
+		Engine.Create ("Volume", null, typeof(Scrollbar), typeof(TotalVolume)).GetComponent<Scrollbar> ().value = 1;
+
+		GameObject pause = Engine.Create ("Pause", null, typeof(escape));
+		pause.GetComponent<escape> ().EueEye = Engine.Create ("Pause Panel", null);
+		pause.GetComponent<escape> ().EueEye.SetActive (false);
+		pause.GetComponent<escape> ().ppl = controller;
+
+		Text said = text.GetComponent<Text> ();
+		SpriteRenderer shown = hand.GetComponent<SpriteRenderer> ();
+		Game.Watch ("Text", () => said.text);
+		Game.Watch ("hand", () => shown.sprite == null ? null : shown.sprite.name);
+	}
+
+	static Button Button (string name)
+	{
+		return Engine.Create (name, null, typeof(Button)).GetComponent<Button> ();
+	}
+
+	static Sprite[] Sprites (string field, int count)
+	{
+		Sprite[] sprites = new Sprite[count];
+		for (int i = 0; i < count; i++)
+			sprites [i] = new Sprite { name = field + "[" + i + "]" };
+		return sprites;
+	}
+
+	static AudioClip[] Clips (string field, int count)
+	{
+		AudioClip[] clips = new AudioClip[count];
+		for (int i = 0; i < count; i++)
+			clips [i] = new AudioClip { name = field + "[" + i + "]" };
+		return clips;
+	}
+}
