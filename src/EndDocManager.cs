@@ -3,8 +3,8 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Same reveal-and-branch flow as DocManager over EndDocDialogue, but with no voice, a full stop
-/// added to each sentence, and leaving ends the game instead of walking out.
+/// Same reveal-and-branch flow as DocManager over EndDocDialogue, but with no voice, and leaving
+/// ends the game instead of walking out.
 /// </summary>
 public class EndDocManager : MonoBehaviour {	
 	public bool inRoom; //Can the player move?
@@ -47,9 +47,7 @@ public class EndDocManager : MonoBehaviour {
 				
 				if (timer > waitTime + tempNo) {
 					Text te = theBirdIsTheWord.GetComponent<Text> ();
-					// The sentences in EndDocDialogue carry no full stops of their own, so one is
-					// added here.
-					te.text = tempString [tempTextNo]+".";
+					te.text = tempString [tempTextNo];
 					tempTextNo++;
 					timer = 0;
 					
