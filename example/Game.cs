@@ -29,6 +29,7 @@ public static class Game
 	public static void Watch (string label, System.Func<string> read)
 	{
 		watched.Add (new KeyValuePair<string, System.Func<string>> (label, read));
+		seen [label] = read ();
 	}
 
 	public static void Run (float seconds)

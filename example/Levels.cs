@@ -131,6 +131,8 @@ public static class Levels
 		pause.GetComponent<escape> ().EueEye = Engine.Create ("Pause Panel", null);
 		pause.GetComponent<escape> ().EueEye.SetActive (false);
 		pause.GetComponent<escape> ().ppl = controller;
+		GameObject panel = pause.GetComponent<escape> ().EueEye;
+		Game.Watch ("pause panel", () => panel.active ? "shown" : "hidden");
 
 		Text said = text.GetComponent<Text> ();
 		SpriteRenderer shown = hand.GetComponent<SpriteRenderer> ();
