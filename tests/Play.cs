@@ -50,6 +50,15 @@ static class Play
 		Until (() => Get<fingers> ("Hand").canBar);
 	}
 
+	/// <summary>Answers each question, given with its sign, once the visitor asks it.</summary>
+	public static void Answer (params string[] questionsAndSigns)
+	{
+		for (int i = 0; i < questionsAndSigns.Length; i += 2) {
+			Asked (questionsAndSigns [i]);
+			Type (questionsAndSigns [i + 1]);
+		}
+	}
+
 	public static T Get<T> (string name)
 	{
 		return GameObject.Find (name).GetComponent<T> ();

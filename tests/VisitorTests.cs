@@ -19,40 +19,28 @@ public class VisitorTests
 			if (line.StartsWith ("Text: ") && before.TryGetValue (line.Substring (6), out who) && System.Math.Abs (GameObject.Find (who).transform.position.x) < 0.1f)
 				gone.Add (who);
 		};
-		Play.Asked ("Sooo... How are you feeling?");
-		Play.Type (Play.Capiche);
-		Play.Asked ("just use your hand");
-		Play.Type (Play.Peace);
-		Play.Asked ("You're disgusting.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("So try be as nice as you can.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("Are you going to be okay sweetie?");
-		Play.Type (Play.Capiche);
-		Play.Asked ("Can't you speak?");
-		Play.Type (Play.Capiche);
-		Play.Asked ("I swear I have never felt so much pain in my life!");
-		Play.Type (Play.Capiche);
+		Play.Answer (
+			"Sooo... How are you feeling?", Play.Capiche,
+			"just use your hand", Play.Peace,
+			"You're disgusting.", Play.Capiche,
+			"So try be as nice as you can.", Play.Capiche,
+			"Are you going to be okay sweetie?", Play.Capiche,
+			"Can't you speak?", Play.Capiche,
+			"I swear I have never felt so much pain in my life!", Play.Capiche);
 		Play.Until (() => Play.Get<ButtonUpDown> ("Button").downies);
 		Play.Type (Play.Point);
-		Play.Asked (" I don't want to have to look after you the whole day, I have better things to do.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("Would you like to join me now, as we pray to the holy father?");
-		Play.Type (Play.Capiche);
-		Play.Asked ("And ask him to grant a speedy recovery.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("So that we can do your work, Lord ChewBoiye.");
-		Play.Type (Play.Capiche);
+		Play.Answer (
+			" I don't want to have to look after you the whole day, I have better things to do.", Play.Capiche,
+			"Would you like to join me now, as we pray to the holy father?", Play.Capiche,
+			"And ask him to grant a speedy recovery.", Play.Capiche,
+			"So that we can do your work, Lord ChewBoiye.", Play.Capiche);
 		Play.Until (() => Play.Get<ButtonUpDown> ("Button").downies);
 		Play.Type (Play.Point);
-		Play.Asked ("WHAT?!");
-		Play.Type (Play.Capiche);
-		Play.Asked ("I didn't want to hit her.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("When I saw her, I panicked, you know? It was instinct almost.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("Considering what has happened to you.");
-		Play.Type (Play.Capiche);
+		Play.Answer (
+			"WHAT?!", Play.Capiche,
+			"I didn't want to hit her.", Play.Capiche,
+			"When I saw her, I panicked, you know? It was instinct almost.", Play.Capiche,
+			"Considering what has happened to you.", Play.Capiche);
 		Play.Until (() => Play.Said == "Well, look at you!");
 		Play.Until (() => Game.level == 0, 60);
 		Assert.Equal (new[] { "Doc", "Mom", "Priest", "Accident" }, gone);
@@ -131,10 +119,9 @@ public class VisitorTests
 		Play.Asked ("Are you going to be okay sweetie?");
 		Play.Type (Play.Zap);
 		Assert.Equal ("Oh my goodness!", Play.Said);
-		Play.Asked ("What do you have to say for yourself?");
-		Play.Type (Play.Zap);
-		Play.Asked ("Well, what do you have to say for yourself!?");
-		Play.Type (Play.Zap);
+		Play.Answer (
+			"What do you have to say for yourself?", Play.Zap,
+			"Well, what do you have to say for yourself!?", Play.Zap);
 		Play.Asked (" you're adopted.");
 		Beep heart = Play.Get<Beep> ("Heart");
 		Play.Until (() => Play.Get<fade> ("Fade").fadeOut);
@@ -148,10 +135,9 @@ public class VisitorTests
 	public void PriestAnsweredWithRocksDiesWithAFastFadeToLevel6 ()
 	{
 		Play.Level (2, 3);
-		Play.Asked ("Would you like to join me now, as we pray to the holy father?");
-		Play.Type (Play.Rock);
-		Play.Asked ("Otherwise, I'm not sure what will happen to you.");
-		Play.Type (Play.Rock);
+		Play.Answer (
+			"Would you like to join me now, as we pray to the holy father?", Play.Rock,
+			"Otherwise, I'm not sure what will happen to you.", Play.Rock);
 		Play.Asked ("Vestibulu@m commodo, tortor sed ele2ifend malesuada!");
 		Play.Type ("0.02");
 		Assert.True (Play.Get<fade> ("Fade").fadeOut);
@@ -166,22 +152,18 @@ public class VisitorTests
 	public void TruckDriverDiesToLevel4OrWalksOutOnALeaveRow ()
 	{
 		Play.Level (2, 4);
-		Play.Asked ("I didn't want to hit her.");
-		Play.Type (Play.Zap);
-		Play.Asked ("What more could I do?");
-		Play.Type (Play.Zap);
-		Play.Asked ("To be degraded by a little punk-ass bitch in a body cast!");
-		Play.Type (Play.Zap);
+		Play.Answer (
+			"I didn't want to hit her.", Play.Zap,
+			"What more could I do?", Play.Zap,
+			"To be degraded by a little punk-ass bitch in a body cast!", Play.Zap);
 		Play.Asked ("I'm going to finish the job!");
 		Play.Until (() => Game.level == 4, 20);
 
 		Play.Level (2, 4);
-		Play.Asked ("I didn't want to hit her.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("When I saw her, I panicked, you know? It was instinct almost.");
-		Play.Type (Play.Capiche);
-		Play.Asked ("Considering what has happened to you.");
-		Play.Type (Play.Capiche);
+		Play.Answer (
+			"I didn't want to hit her.", Play.Capiche,
+			"When I saw her, I panicked, you know? It was instinct almost.", Play.Capiche,
+			"Considering what has happened to you.", Play.Capiche);
 		Play.Until (() => Play.Said == "");
 		CharactersInOut people = Play.Get<CharactersInOut> ("GameController");
 		Assert.True (people.walkAccident && people.accidentRight);
