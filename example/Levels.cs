@@ -25,8 +25,8 @@ public static class Levels
 			buttons.exittext = Button ("Exit");
 			buttons.MainMenutext = Button ("Main Menu");
 			GameObject hand = Engine.Create ("Hand", null, typeof(Image), typeof(handInstructions));
-			hand.GetComponent<handInstructions> ().hands = Sprites ("hands", 7);
-			hand.GetComponent<handInstructions> ().bonusHands = Sprites ("bonusHands", 24);
+			hand.GetComponent<handInstructions> ().hands = Named<Sprite> ("hands", 7);
+			hand.GetComponent<handInstructions> ().bonusHands = Named<Sprite> ("bonusHands", 24);
 			Image image = hand.GetComponent<Image> ();
 			Game.Watch ("hand", () => image.sprite == null ? null : image.sprite.name);
 			return "the instructions (playGame, MainMenu, Demo, exitGame)";
@@ -63,13 +63,13 @@ public static class Levels
 		people.Accident = accident;
 		// Above the doctor's 10 s walk out, so that he is gone before day 2 begins.
 		people.countTo = 12;
-		doc.GetComponent<DocManager> ().voice = Clips ("voice", 2);
+		doc.GetComponent<DocManager> ().voice = Named<AudioClip> ("voice", 2);
 
 		GameObject hand = Engine.Create ("Hand", null, typeof(fingers), typeof(SpriteRenderer), typeof(AudioSource));
 		fingers signs = hand.GetComponent<fingers> ();
-		signs.hands = Sprites ("hands", 7);
-		signs.bonusHands = Sprites ("bonusHands", 24);
-		signs.button = Sprites ("button", 2);
+		signs.hands = Named<Sprite> ("hands", 7);
+		signs.bonusHands = Named<Sprite> ("bonusHands", 24);
+		signs.button = Named<Sprite> ("button", 2);
 		signs.bar = Engine.Create ("Bar", null);
 		signs.realBar = Engine.Create ("Real Bar", null);
 		// A sign held for about a second counts.
@@ -98,9 +98,9 @@ public static class Levels
 
 		GameObject heart = Engine.Create ("Heart", null, typeof(Beep), typeof(SpriteRenderer), typeof(AudioSource));
 		Beep beep = heart.GetComponent<Beep> ();
-		beep.bleepy = Sprites ("bleepy", 8);
-		beep.flat = Sprites ("flat", 4);
-		beep.audi = Clips ("audi", 2);
+		beep.bleepy = Named<Sprite> ("bleepy", 8);
+		beep.flat = Named<Sprite> ("flat", 4);
+		beep.audi = Named<AudioClip> ("audi", 2);
 		// Less than the 0.1 that a fast death fade takes off, so that it ends on the flat line.
 		beep.bleepSpeed = 0.15f;
 		beep.speedToFlatLine = 0.08f;
@@ -127,11 +127,11 @@ public static class Levels
 		speeds.Priest = priest;
 		Engine.Create ("Volume", null, typeof(Scrollbar), typeof(TotalVolume)).GetComponent<Scrollbar> ().value = 1;
 
-		GameObject pause = Engine.Create ("Pause", null, typeof(escape));
-		pause.GetComponent<escape> ().EueEye = Engine.Create ("Pause Panel", null);
-		pause.GetComponent<escape> ().EueEye.SetActive (false);
-		pause.GetComponent<escape> ().ppl = controller;
-		GameObject panel = pause.GetComponent<escape> ().EueEye;
+		GameObject panel = Engine.Create ("Pause Panel", null);
+		panel.SetActive (false);
+		escape pause = Engine.Create ("Pause", null, typeof(escape)).GetComponent<escape> ();
+		pause.EueEye = panel;
+		pause.ppl = controller;
 		Game.Watch ("pause panel", () => panel.active ? "shown" : "hidden");
 
 		Text said = text.GetComponent<Text> ();
@@ -145,19 +145,12 @@ public static class Levels
 		return Engine.Create (name, null, typeof(Button)).GetComponent<Button> ();
 	}
 
-	static Sprite[] Sprites (string field, int count)
+	// Blank art, each named after its field and index.
+	static T[] Named<T> (string field, int count) where T : Object, new()
 	{
-		Sprite[] sprites = new Sprite[count];
+		T[] named = new T[count];
 		for (int i = 0; i < count; i++)
-			sprites [i] = new Sprite { name = field + "[" + i + "]" };
-		return sprites;
-	}
-
-	static AudioClip[] Clips (string field, int count)
-	{
-		AudioClip[] clips = new AudioClip[count];
-		for (int i = 0; i < count; i++)
-			clips [i] = new AudioClip { name = field + "[" + i + "]" };
-		return clips;
+			named [i] = new T { name = field + "[" + i + "]" };
+		return named;
 	}
 }
