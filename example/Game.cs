@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Runs frames of one fixed length, loads the level that LoadLevel asks for at the end of the
@@ -59,8 +60,8 @@ public static class Game
 
 	/// <summary>
 	/// One typed line: key names then seconds holds those keys that long, a number alone waits with
-	/// no key held, and a word naming a public method of a behaviour in the level calls it, as a
-	/// clicked button would.
+	/// no key held, a slider's name then a value sets that slider, and a word naming a public method
+	/// of a behaviour in the level calls it, as a clicked button would.
 	/// </summary>
 	public static void Enter (string line)
 	{
@@ -69,6 +70,12 @@ public static class Game
 			return;
 		float seconds;
 		if (float.TryParse (words [words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
+			GameObject named = GameObject.Find (string.Join (" ", words, 0, words.Length - 1));
+			if (named != null && named.GetComponent<Scrollbar> () != null) {
+				// As dragging it would, within the scrollbar's 0 to 1.
+				named.GetComponent<Scrollbar> ().value = System.Math.Clamp (seconds, 0, 1);
+				return;
+			}
 			List<KeyCode> keys = new List<KeyCode> ();
 			for (int i = 0; i < words.Length - 1; i++) {
 				KeyCode key;

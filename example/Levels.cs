@@ -78,11 +78,15 @@ public static class Levels
 		signs.waitBarFill = 1;
 		GameObject button = Engine.Create ("Button", hand, typeof(SpriteRenderer), typeof(ButtonUpDown));
 		button.transform.position = new Vector3 (0, 3.6f, 0);
-		button.GetComponent<ButtonUpDown> ().Nurse = nurse;
+		ButtonUpDown call = button.GetComponent<ButtonUpDown> ();
+		call.Nurse = nurse;
+		Game.Watch ("call button", () => call.downies ? "down" : "up");
 
 		GameObject text = Engine.Create ("Text", null, typeof(Text), typeof(LookForText));
 		text.GetComponent<LookForText> ().texties = text;
-		text.GetComponent<LookForText> ().image = Engine.Create ("Speech", null, typeof(Image));
+		GameObject speech = Engine.Create ("Speech", null, typeof(Image));
+		text.GetComponent<LookForText> ().image = speech;
+		Game.Watch ("speech bubble", () => speech.active ? "shown" : "hidden");
 		doc.GetComponent<DocManager> ().hand = hand;
 		doc.GetComponent<DocManager> ().theBirdIsTheWord = text;
 		endDoc.GetComponent<EndDocManager> ().hand = hand;
@@ -104,7 +108,11 @@ public static class Levels
 		// Less than the 0.1 that a fast death fade takes off, so that it ends on the flat line.
 		beep.bleepSpeed = 0.15f;
 		beep.speedToFlatLine = 0.08f;
-		Engine.Create ("Fade", null, typeof(fade), typeof(SpriteRenderer)).GetComponent<fade> ().heart = heart;
+		SpriteRenderer monitor = heart.GetComponent<SpriteRenderer> ();
+		Game.Watch ("heart", () => monitor.sprite == null ? null : System.Array.IndexOf (beep.flat, monitor.sprite) < 0 ? "beating" : "flat line");
+		fade screen = Engine.Create ("Fade", null, typeof(fade), typeof(SpriteRenderer)).GetComponent<fade> ();
+		screen.heart = heart;
+		Game.Watch ("fade", () => screen.fadeIn ? null : screen.fadeOut ? "fading out" : "clear");
 
 		// Each lasts about 400 s from full; the nurse refills the drip and empties the bag.
 		GameObject drip = Engine.Create ("Drip", null, typeof(DripLife));
@@ -113,6 +121,8 @@ public static class Levels
 		GameObject wee = Engine.Create ("Wee", null, typeof(PeeFuller));
 		wee.transform.localScale = new Vector3 (1, 4.3f, 1);
 		wee.GetComponent<PeeFuller> ().GoUpSpeed = 0.01f;
+		Game.Watch ("drip", Tenths (drip));
+		Game.Watch ("bag", Tenths (wee));
 		nurse.GetComponent<NurseManager> ().drip = drip;
 		nurse.GetComponent<NurseManager> ().wee = wee;
 
@@ -126,6 +136,7 @@ public static class Levels
 		speeds.Mom = mom;
 		speeds.Priest = priest;
 		Engine.Create ("Volume", null, typeof(Scrollbar), typeof(TotalVolume)).GetComponent<Scrollbar> ().value = 1;
+		Game.Watch ("volume", () => AudioListener.volume.ToString (System.Globalization.CultureInfo.InvariantCulture));
 
 		GameObject panel = Engine.Create ("Pause Panel", null);
 		panel.SetActive (false);
@@ -136,8 +147,16 @@ public static class Levels
 
 		Text said = text.GetComponent<Text> ();
 		SpriteRenderer shown = hand.GetComponent<SpriteRenderer> ();
-		Game.Watch ("Text", () => said.text);
+		// A question's colour is bluer than it is red; the other lines are black.
+		Game.Watch ("Text", () => said.text == string.Empty || said.color.b <= said.color.r ? said.text : said.text + " (blue)");
 		Game.Watch ("hand", () => shown.sprite == null ? null : shown.sprite.name);
+	}
+
+	// In tenths of the height the scene gives it.
+	static System.Func<string> Tenths (GameObject bag)
+	{
+		float height = bag.transform.localScale.y;
+		return () => (int)System.Math.Round (bag.transform.localScale.y / height * 10) * 10 + "%";
 	}
 
 	static Button Button (string name)

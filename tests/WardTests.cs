@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class WardTests
@@ -122,9 +121,7 @@ public class WardTests
 	public void SlidersSetEveryVisitorsWaitTimeAndTheVolume ()
 	{
 		Play.Level (2, 6);
-		Play.Get<Scrollbar> ("Text Speed").value = 0.25f;
-		Play.Get<Scrollbar> ("Volume").value = 0.3f;
-		Play.Type ("0.02");
+		Play.Type ("Text Speed 0.25", "Volume 0.3", "0.02");
 		Assert.Equal (new[] { 1f, 1f, 1f, 1f, 1f, 1f }, new[] { Play.Get<DocManager> ("Doc").waitTime, Play.Get<EndDocManager> ("EndDoc").waitTime, Play.Get<NurseManager> ("Nurse").waitTime, Play.Get<momManager> ("Mom").waitTime, Play.Get<PriestManager> ("Priest").waitTime, Play.Get<AccidentManager> ("Accident").waitTime });
 		Assert.Equal (0.3f, AudioListener.volume);
 	}
