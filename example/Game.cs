@@ -71,9 +71,10 @@ public static class Game
 		float seconds;
 		if (float.TryParse (words [words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
 			GameObject named = GameObject.Find (string.Join (" ", words, 0, words.Length - 1));
-			if (named != null && named.GetComponent<Scrollbar> () != null) {
+			Scrollbar slider = named == null ? null : named.GetComponent<Scrollbar> ();
+			if (slider != null) {
 				// As dragging it would, within the scrollbar's 0 to 1.
-				named.GetComponent<Scrollbar> ().value = System.Math.Clamp (seconds, 0, 1);
+				slider.value = System.Math.Clamp (seconds, 0, 1);
 				return;
 			}
 			List<KeyCode> keys = new List<KeyCode> ();
