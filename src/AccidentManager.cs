@@ -28,9 +28,9 @@ public class AccidentManager : MonoBehaviour {
 			if (tempTextNo < tempArraySplit.Length) {
 				timer += Time.deltaTime;
 				// Extra delay grows with the previous line's length, 0.025 s per character; a
-				// 40-character line adds 1 s. Skipped for the first two lines, so tempNo keeps its
-				// old value then.
-				if (tempTextNo - 1 > 0) {
+				// 40-character line adds 1 s. Before the first line there is none, so tempNo keeps
+				// its old value then.
+				if (tempTextNo - 1 >= 0) {
 					tempNo = tempArraySplit [tempTextNo - 1].Length * 0.025f;
 
 				}
@@ -48,7 +48,7 @@ public class AccidentManager : MonoBehaviour {
 					timer = 0;
 					// The last line of a row that waits for a gesture turns blue and enables the
 					// hand; all other lines are black and the hand is off.
-					if (tempTextNo == tempArraySplit.Length && GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [1] != "leave") {
+					if (tempTextNo == tempArraySplit.Length && GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [1] != "leave" && GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [1] != "die") {
 						tempText.color = new Color (0.3f, 0.3f, 0.7f);
 						hand.GetComponent<fingers> ().canBar = true;
 					} else {
@@ -124,13 +124,17 @@ public class AccidentManager : MonoBehaviour {
 
 				}
 			}else if (GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [1] == "die") {
-				Text tempText = theBirdIsTheWord.GetComponent<Text> ();
-				tempText.text = null;
-				// Runs every frame while on a "die" row; repeated writes set the same values.
-				GameObject.Find("Fade").GetComponent<fade>().die = true;
-				GameObject.Find("Fade").GetComponent<fade>().fast = true;
-				GameObject.Find("Fade").GetComponent<fade>().fadeOut = true;
-				GameObject.Find("Fade").GetComponent<fade>().whichScene = 4;
+				timer += Time.deltaTime;
+
+				if (timer > waitTime + tempNo) {
+					Text tempText = theBirdIsTheWord.GetComponent<Text> ();
+					tempText.text = null;
+					// Runs every frame once the delay is over; repeated writes set the same values.
+					GameObject.Find("Fade").GetComponent<fade>().die = true;
+					GameObject.Find("Fade").GetComponent<fade>().fast = true;
+					GameObject.Find("Fade").GetComponent<fade>().fadeOut = true;
+					GameObject.Find("Fade").GetComponent<fade>().whichScene = 4;
+				}
 			}
 		}
 	}

@@ -38,9 +38,9 @@ public class DocManager : MonoBehaviour {
 			if (tempTextNo < tempString.Length) {
 				timer += Time.deltaTime;
 				// The pause grows with the length of the sentence before it, at 0.025 s per
-				// character: a 40 character line adds 1 second to waitTime. Index 0 is skipped, so
-				// the first sentence never sets the extra delay.
-				if (tempTextNo - 1 > 0) {
+				// character: a 40 character line adds 1 second to waitTime. Before the first
+				// sentence there is none, so tempNo keeps its old value.
+				if (tempTextNo - 1 >= 0) {
 					tempNo = tempString [tempTextNo - 1].Length * 0.025f;
 				}
 				

@@ -32,8 +32,8 @@ public class EndDocManager : MonoBehaviour {
 			string[] tempString = GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [0].Split ('|');
 			if (tempTextNo < tempString.Length) {
 				timer += Time.deltaTime;
-				// Adds 0.025 s per character of the sentence before, skipping index 0.
-				if (tempTextNo - 1 > 0) {
+				// Adds 0.025 s per character of the sentence before.
+				if (tempTextNo - 1 >= 0) {
 					tempNo = tempString [tempTextNo - 1].Length * 0.025f;
 				}
 				

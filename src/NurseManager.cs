@@ -50,8 +50,8 @@ public class NurseManager : MonoBehaviour {
 			string[] tempString = GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [0].Split ('|');
 			if (tempTextNo < tempString.Length) {
 				timer += Time.deltaTime;
-				if (tempTextNo - 1 > 0) {
-					// Adds 0.025 s for each character of the previous sentence, skipping index 0.
+				if (tempTextNo - 1 >= 0) {
+					// Adds 0.025 s for each character of the previous sentence.
 					tempNo = tempString [tempTextNo - 1].Length * 0.025f;
 				}
 				

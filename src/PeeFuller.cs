@@ -15,9 +15,9 @@ public class PeeFuller : MonoBehaviour {
 		GoUpSpeed += Random.Range (-0.001f, 0.001f);
 		startHeight=transform.localScale.y;
 		transform.localScale= new Vector3(transform.localScale.x,0.3f,transform.localScale.z);
-		// Shifting down by half the original height puts the shrunken bag at the bottom instead of
+		// Shifting down by half the height it lost puts the shrunken bag at the bottom instead of
 		// floating in the middle.
-		transform.position=new Vector3(transform.position.x,transform.position.y-startHeight/2,transform.position.z);
+		transform.position=new Vector3(transform.position.x,transform.position.y-(startHeight-0.3f)/2,transform.position.z);
 	}
 	
 	// Update is called once per frame

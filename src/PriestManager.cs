@@ -30,7 +30,7 @@ public class PriestManager : MonoBehaviour {
 				timer += Time.deltaTime;
 				// The delay before the next line grows with the length of the line before it, at
 				// 0.025 s per character. A 40-character line adds 1 s to waitTime.
-				if(tempTextNo-1>0)
+				if(tempTextNo-1>=0)
 					tempNo = splitTextToShow[tempTextNo-1].Length * 0.025f;
 				
 				// Tab skips the rest of the wait, but only once a fifth of waitTime has passed
@@ -46,8 +46,9 @@ public class PriestManager : MonoBehaviour {
 					tempTextNo += 1;
 					timer = 0;
 					// The last line of a node turns blue and lets the hand bar fill, unless the
-					// node ends in "leave". Every other line is black and keeps the bar off.
-					if(tempTextNo == splitTextToShow.Length && GetComponent<PriestDialogue>().jaggedArray[sayWhat][1]!="leave")
+					// node ends in "leave" or "die". Every other line is black and keeps the bar
+					// off.
+					if(tempTextNo == splitTextToShow.Length && GetComponent<PriestDialogue>().jaggedArray[sayWhat][1]!="leave" && GetComponent<PriestDialogue>().jaggedArray[sayWhat][1]!="die")
 					{
 						theBird.color = new Color(0.3f, 0.3f, 0.7f);
 						hand.GetComponent<fingers>().canBar = true;
@@ -135,15 +136,19 @@ public class PriestManager : MonoBehaviour {
 			}
 			else if(GetComponent<PriestDialogue>().jaggedArray[sayWhat][1] == "die")
 			{
-				// Unlike momManager, this sets the fade with no delay. fast makes the heartbeat's
-				// bleepSpeed fall.
-				Text theBird = theBirdIsTheWord.GetComponent<Text>();
-				theBird.text = null;
-				GameObject theFade = GameObject.Find("Fade");
-				theFade.GetComponent<fade>().die = true;
-				theFade.GetComponent<fade>().fast = true;
-				theFade.GetComponent<fade>().fadeOut = true;
-				theFade.GetComponent<fade>().whichScene = 6;
+				// Waits the normal delay, as momManager does, then starts the fade. fast makes the
+				// heartbeat's bleepSpeed fall.
+				timer += Time.deltaTime;
+				if(timer > waitTime + tempNo)
+				{
+					Text theBird = theBirdIsTheWord.GetComponent<Text>();
+					theBird.text = null;
+					GameObject theFade = GameObject.Find("Fade");
+					theFade.GetComponent<fade>().die = true;
+					theFade.GetComponent<fade>().fast = true;
+					theFade.GetComponent<fade>().fadeOut = true;
+					theFade.GetComponent<fade>().whichScene = 6;
+				}
 			}
 		}
 	}

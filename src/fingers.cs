@@ -81,6 +81,9 @@ public class fingers : MonoBehaviour
 		}
 		
 		{
+			// pointCounter counts only an unbroken hold of the pointing shape.
+			float pointHeld = pointCounter;
+			pointCounter = 0;
 			// The order matters. The rock test ignores fing5, so it matches with or without Space.
 			// The 6 sign branches and 24 bonus branches leave only "no key held" for hands[0].
 			if(fing1 == true && fing2 == true && fing3 == false && fing4 == true && fing5 == true)
@@ -137,7 +140,7 @@ public class fingers : MonoBehaviour
 				GetComponent<SpriteRenderer>().sprite = hands[6];
 				transform.FindChild("Button").GetComponent<SpriteRenderer>().sprite = button[1];
 
-				pointCounter += Time.deltaTime;
+				pointCounter = pointHeld + Time.deltaTime;
 				// The nurse is called after 0.6 s of holding, and only when she is not heading
 				// right, no one else is in the room, days is above 2, her whichTalk is below 3 and
 				// the button reports downies.

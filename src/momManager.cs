@@ -29,7 +29,7 @@ public class momManager : MonoBehaviour {
 				timer += Time.deltaTime;
 				// The delay before the next line grows with the length of the line before it, at
 				// 0.025 s per character. A 40-character line adds 1 s.
-				if(tempTextNo-1>0)
+				if(tempTextNo-1>=0)
 					tempNo = splitTextToShow[tempTextNo-1].Length * 0.025f;
 				
 				// Tab skips the rest of the wait, but only after a fifth of waitTime.
@@ -43,8 +43,9 @@ public class momManager : MonoBehaviour {
 					
 					tempTextNo += 1;
 					timer = 0;
-					// The final line is blue and enables the bar, unless the node ends in "leave".
-					if(tempTextNo == splitTextToShow.Length && GetComponent<MomDialogue>().jaggedArray[sayWhat][1]!="leave")
+					// The final line is blue and enables the bar, unless the node ends in "leave" or
+					// "die".
+					if(tempTextNo == splitTextToShow.Length && GetComponent<MomDialogue>().jaggedArray[sayWhat][1]!="leave" && GetComponent<MomDialogue>().jaggedArray[sayWhat][1]!="die")
 					{
 						theBird.color = new Color(0.3f, 0.3f, 0.7f);
 						hand.GetComponent<fingers>().canBar = true;

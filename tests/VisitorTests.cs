@@ -122,7 +122,7 @@ public class VisitorTests
 		Play.Answer (
 			"What do you have to say for yourself?", Play.Zap,
 			"Well, what do you have to say for yourself!?", Play.Zap);
-		Play.Asked (" you're adopted.");
+		Play.Until (() => Play.Said == " you're adopted.");
 		Beep heart = Play.Get<Beep> ("Heart");
 		Play.Until (() => Play.Get<fade> ("Fade").fadeOut);
 		float bleepSpeed = heart.bleepSpeed;
@@ -138,9 +138,8 @@ public class VisitorTests
 		Play.Answer (
 			"Would you like to join me now, as we pray to the holy father?", Play.Rock,
 			"Otherwise, I'm not sure what will happen to you.", Play.Rock);
-		Play.Asked ("Vestibulu@m commodo, tortor sed ele2ifend malesuada!");
-		Play.Type ("0.02");
-		Assert.True (Play.Get<fade> ("Fade").fadeOut);
+		Play.Until (() => Play.Said == "Vestibulu@m commodo, tortor sed ele2ifend malesuada!");
+		Play.Until (() => Play.Get<fade> ("Fade").fadeOut);
 		Beep heart = Play.Get<Beep> ("Heart");
 		float bleepSpeed = heart.bleepSpeed;
 		Play.Type ("5");
@@ -156,7 +155,7 @@ public class VisitorTests
 			"I didn't want to hit her.", Play.Zap,
 			"What more could I do?", Play.Zap,
 			"To be degraded by a little punk-ass bitch in a body cast!", Play.Zap);
-		Play.Asked ("I'm going to finish the job!");
+		Play.Until (() => Play.Said == "I'm going to finish the job!");
 		Play.Until (() => Game.level == 4, 20);
 
 		Play.Level (2, 4);
@@ -200,6 +199,9 @@ public class VisitorTests
 		Transform drip = GameObject.Find ("Drip").transform, wee = GameObject.Find ("Wee").transform;
 		drip.localScale = new Vector3 (1, 1, 1);
 		wee.localScale = new Vector3 (1, 3, 1);
+		// Two short holds do not add up to the 0.6 s a call takes.
+		Play.Type ("1 2 3 Space 0.4", "0.1", "1 2 3 Space 0.4");
+		Assert.False (Play.Get<CharactersInOut> ("GameController").walkNurse);
 		Play.Type (Play.Point);
 		Assert.Equal ("hands[6]", Play.Get<SpriteRenderer> ("Hand").sprite.name);
 		Assert.Equal ("button[1]", button.GetComponent<SpriteRenderer> ().sprite.name);
