@@ -67,34 +67,29 @@ public class AccidentManager : MonoBehaviour {
 			// wins.
 			if (GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [1] == "handCheck") {
 				if (hand.GetComponent<fingers> ().capiche) {
-					int tempInt = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempInt;
+					sayWhat = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [2]);
 
 					tempTextNo = 0;
 					// Setting the timer past its threshold makes the next row's first line appear
 					// on the next frame.
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent<fingers> ().thumbDown) {
-					int tempInt = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [3]);
-					sayWhat = tempInt;
+					sayWhat = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [3]);
 
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent<fingers> ().zap) {
-					int tempInt = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [4]);
-					sayWhat = tempInt;
+					sayWhat = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [4]);
 
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent<fingers> ().rock) {
-					int tempInt = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [5]);
-					sayWhat = tempInt;
+					sayWhat = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [5]);
 
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent<fingers> ().peace) {
-					int tempInt = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [6]);
-					sayWhat = tempInt;
+					sayWhat = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [6]);
 
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
@@ -103,8 +98,7 @@ public class AccidentManager : MonoBehaviour {
 			} else if (GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [1] == "talk") {
 				// "talk" rows follow slot 2 on any gesture.
 				if (hand.GetComponent<fingers> ().capiche || hand.GetComponent<fingers> ().peace || hand.GetComponent<fingers> ().thumbDown || hand.GetComponent<fingers> ().zap || hand.GetComponent<fingers> ().rock) {
-					int tempInt = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempInt;
+					sayWhat = int.Parse(GetComponent<AccidentDialogue> ().jaggedArray [sayWhat] [2]);
 
 					tempTextNo = 0;
 					timer = waitTime + tempNo;

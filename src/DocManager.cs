@@ -89,8 +89,7 @@ public class DocManager : MonoBehaviour {
 				// peace, in that order. Only the first raised sign counts, and an empty or
 				// non-numeric slot makes int.Parse throw.
 				if (hand.GetComponent <fingers> ().capiche) {
-					int tempNumber = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [2]);
 					tempTextNo = 0;
 					// Setting the timer to the full delay makes the first sentence of the next
 					// option appear on the very next frame.
@@ -98,23 +97,19 @@ public class DocManager : MonoBehaviour {
 					
 					
 				} else if (hand.GetComponent <fingers> ().thumbDown) {
-					int tempNumber = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [3]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [3]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().zap) {
-					int tempNumber = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [4]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [4]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().rock) {
-					int tempNumber = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [5]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [5]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().peace) {
-					int tempNumber = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [6]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [6]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
@@ -122,8 +117,7 @@ public class DocManager : MonoBehaviour {
 			} else if (GetComponent<Dialogue> ().jaggedArray [sayWhat] [1] == "talk") {
 				// A talk option moves on to the index in slot 2 whichever sign is shown.
 				if (hand.GetComponent <fingers> ().capiche || hand.GetComponent <fingers> ().peace || hand.GetComponent <fingers> ().thumbDown || hand.GetComponent <fingers> ().zap || hand.GetComponent <fingers> ().rock) {
-					int tempNumber = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<Dialogue> ().jaggedArray [sayWhat] [2]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 					

@@ -65,30 +65,25 @@ public class EndDocManager : MonoBehaviour {
 				// Slots 2 to 6 are the next option for capiche, thumbDown, zap, rock and peace;
 				// only the first raised sign is taken.
 				if (hand.GetComponent <fingers> ().capiche) {
-					int tempNumber = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [2]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 					
 					
 				} else if (hand.GetComponent <fingers> ().thumbDown) {
-					int tempNumber = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [3]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [3]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().zap) {
-					int tempNumber = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [4]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [4]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().rock) {
-					int tempNumber = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [5]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [5]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().peace) {
-					int tempNumber = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [6]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [6]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
@@ -96,8 +91,7 @@ public class EndDocManager : MonoBehaviour {
 			} else if (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [1] == "talk") {
 				// Any sign moves a talk option on to slot 2.
 				if (hand.GetComponent <fingers> ().capiche || hand.GetComponent <fingers> ().peace || hand.GetComponent <fingers> ().thumbDown || hand.GetComponent <fingers> ().zap || hand.GetComponent <fingers> ().rock) {
-					int tempNumber = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [2]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 					

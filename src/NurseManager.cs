@@ -91,38 +91,32 @@ public class NurseManager : MonoBehaviour {
 				// Slots 2 to 6 map capiche, thumbDown, zap, rock and peace to the next option, and
 				// the first raised sign wins.
 				if (hand.GetComponent <fingers> ().capiche) {
-					int tempNumber = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [2]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 					
 					
 				} else if (hand.GetComponent <fingers> ().thumbDown) {
-					int tempNumber = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [3]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [3]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().zap) {
-					int tempNumber = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [4]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [4]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().rock) {
-					int tempNumber = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [5]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [5]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				} else if (hand.GetComponent <fingers> ().peace) {
-					int tempNumber = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [6]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [6]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
 			
 			} else if (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [1] == "talk") {
 				if (hand.GetComponent <fingers> ().capiche || hand.GetComponent <fingers> ().peace || hand.GetComponent <fingers> ().thumbDown || hand.GetComponent <fingers> ().zap || hand.GetComponent <fingers> ().rock) {
-					int tempNumber = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [2]);
-					sayWhat = tempNumber;
+					sayWhat = int.Parse (GetComponent<NurseDialogue1> ().jaggedArray [sayWhat] [2]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 					

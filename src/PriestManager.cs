@@ -73,8 +73,7 @@ public class PriestManager : MonoBehaviour {
 				// The first sign that is set wins.
 				if(hand.GetComponent<fingers>().capiche == true)
 				{
-					int num = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					// Setting timer past the delay shows the new node's first line on the next
 					// frame.
@@ -82,29 +81,25 @@ public class PriestManager : MonoBehaviour {
 				}
 				else if(hand.GetComponent<fingers>().thumbDown == true)
 				{
-					int num = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][3]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][3]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
 				else if(hand.GetComponent<fingers>().zap == true)
 				{
-					int num = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][4]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][4]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
 				else if(hand.GetComponent<fingers>().rock == true)
 				{
-					int num = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][5]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][5]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
 				else if(hand.GetComponent<fingers>().peace == true)
 				{
-					int num = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][6]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][6]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
@@ -114,8 +109,7 @@ public class PriestManager : MonoBehaviour {
 				// A "talk" node moves to column 2 on any sign.
 				if(hand.GetComponent<fingers>().capiche == true || hand.GetComponent<fingers>().peace == true || hand.GetComponent<fingers>().thumbDown == true || hand.GetComponent<fingers>().zap == true || hand.GetComponent<fingers>().rock == true)
 				{
-					int num = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}

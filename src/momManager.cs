@@ -69,8 +69,7 @@ public class momManager : MonoBehaviour {
 				{
 					if(hand.GetComponent<fingers>().zap == true || hand.GetComponent<fingers>().thumbDown == true)
 					{
-						int num = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][4]);
-						sayWhat = num;
+						sayWhat = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][4]);
 						tempTextNo = 0;
 					}
 				}
@@ -81,8 +80,7 @@ public class momManager : MonoBehaviour {
 				// that is set wins.
 				if(hand.GetComponent<fingers>().capiche == true)
 				{
-					int num = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					// Pushing timer past the delay shows the new node's first line on the next
 					// frame.
@@ -90,29 +88,25 @@ public class momManager : MonoBehaviour {
 				}
 				else if(hand.GetComponent<fingers>().thumbDown == true)
 				{
-					int num = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][3]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][3]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
 				else if(hand.GetComponent<fingers>().zap == true)
 				{
-					int num = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][4]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][4]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
 				else if(hand.GetComponent<fingers>().rock == true)
 				{
-					int num = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][5]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][5]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
 				else if(hand.GetComponent<fingers>().peace == true)
 				{
-					int num = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][6]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][6]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
@@ -122,8 +116,7 @@ public class momManager : MonoBehaviour {
 				// A "talk" node moves to column 2 on any sign.
 				if(hand.GetComponent<fingers>().capiche == true || hand.GetComponent<fingers>().peace == true || hand.GetComponent<fingers>().thumbDown == true || hand.GetComponent<fingers>().zap == true || hand.GetComponent<fingers>().rock == true)
 				{
-					int num = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = num;
+					sayWhat = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					timer = waitTime + tempNo;
 				}
