@@ -107,8 +107,7 @@ public class AccidentManager : MonoBehaviour {
 				timer += Time.deltaTime;
 
 				if (timer > waitTime + tempNo) {
-					Text tempText = theBirdIsTheWord.GetComponent<Text> ();
-					tempText.text = null;
+					theBirdIsTheWord.GetComponent<Text> ().text = null;
 					timer = 0;
 					inRoom = false;
 					// Sends the walker back out; CharactersInOut moves to the next day only once
@@ -121,8 +120,7 @@ public class AccidentManager : MonoBehaviour {
 				timer += Time.deltaTime;
 
 				if (timer > waitTime + tempNo) {
-					Text tempText = theBirdIsTheWord.GetComponent<Text> ();
-					tempText.text = null;
+					theBirdIsTheWord.GetComponent<Text> ().text = null;
 					// Runs every frame once the delay is over; repeated writes set the same values.
 					GameObject.Find("Fade").GetComponent<fade>().die = true;
 					GameObject.Find("Fade").GetComponent<fade>().fast = true;

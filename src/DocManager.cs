@@ -126,9 +126,8 @@ public class DocManager : MonoBehaviour {
 			} else if (GetComponent<Dialogue> ().jaggedArray [sayWhat] [1] == "leave") {
 				timer += Time.deltaTime;
 				if (timer > waitTime + tempNo) {
-					Text te = theBirdIsTheWord.GetComponent<Text> ();
 					// Clearing the text also hides the speech image through LookForText.
-					te.text = null;
+					theBirdIsTheWord.GetComponent<Text> ().text = null;
 					timer = 0;
 					inRoom = false;
 					// Hands the exit over to CharactersInOut; inRoom is false by this point, so

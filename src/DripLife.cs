@@ -20,8 +20,7 @@ public class DripLife : MonoBehaviour {
 		Vector3 de = transform.localScale;
 		// Checked every frame, so the fade flags keep being set until the scene changes.
 		if (de.y <= 0.0f) {
-			Text te = GameObject.Find ("Text").GetComponent<Text> ();
-			te.text = null;			
+			GameObject.Find ("Text").GetComponent<Text> ().text = null;
 			GameObject tempFade=GameObject.Find("Fade");
 			tempFade.GetComponent<fade>().die=true;
 			tempFade.GetComponent<fade>().fast=false;

@@ -100,8 +100,7 @@ public class EndDocManager : MonoBehaviour {
 			} else if (GetComponent<EndDocDialogue> ().jaggedArray [sayWhat] [1] == "leave") {
 				timer += Time.deltaTime;
 				if (timer > waitTime + tempNo) {
-					Text te = theBirdIsTheWord.GetComponent<Text> ();
-					te.text = null;
+					theBirdIsTheWord.GetComponent<Text> ().text = null;
 					timer = 0;
 					GameObject tempFade=GameObject.Find("Fade");
 					// die is false, so fade ends the game on the survival path rather than the

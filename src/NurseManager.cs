@@ -134,8 +134,7 @@ public class NurseManager : MonoBehaviour {
 						timer = waitTime + tempNo;
 					}
 					waitup=true;
-					Text te = theBirdIsTheWord.GetComponent<Text> ();
-					te.text = null;
+					theBirdIsTheWord.GetComponent<Text> ().text = null;
 					timer = 0;
 					inRoom = false;
 					this.transform.parent.GetComponent<CharactersInOut> ().walkNurse = true;

@@ -26,8 +26,7 @@ public class PeeFuller : MonoBehaviour {
 		// Compared against the scene height read at Start, not the 0.2 that NurseManager resets
 		// to.
 		if (de.y >= startHeight) {
-			Text te = GameObject.Find ("Text").GetComponent<Text> ();
-			te.text = null;			
+			GameObject.Find ("Text").GetComponent<Text> ().text = null;
 			GameObject tempFade=GameObject.Find("Fade");
 			tempFade.GetComponent<fade>().die=true;
 			tempFade.GetComponent<fade>().fast=false;

@@ -119,8 +119,7 @@ public class PriestManager : MonoBehaviour {
 				timer += Time.deltaTime;
 				if(timer > waitTime + tempNo)
 				{
-					Text theBird = theBirdIsTheWord.GetComponent<Text>();
-					theBird.text = null;
+					theBirdIsTheWord.GetComponent<Text>().text = null;
 					timer = 0;
 					inRoom = false;
 					transform.parent.GetComponent<CharactersInOut>().walkPriest = true;
@@ -135,8 +134,7 @@ public class PriestManager : MonoBehaviour {
 				timer += Time.deltaTime;
 				if(timer > waitTime + tempNo)
 				{
-					Text theBird = theBirdIsTheWord.GetComponent<Text>();
-					theBird.text = null;
+					theBirdIsTheWord.GetComponent<Text>().text = null;
 					GameObject theFade = GameObject.Find("Fade");
 					theFade.GetComponent<fade>().die = true;
 					theFade.GetComponent<fade>().fast = true;

@@ -128,8 +128,7 @@ public class momManager : MonoBehaviour {
 				timer += Time.deltaTime;
 				if(timer > waitTime + tempNo)
 				{
-					Text theBird = theBirdIsTheWord.GetComponent<Text>();
-					theBird.text = null;
+					theBirdIsTheWord.GetComponent<Text>().text = null;
 					timer = 0;
 					inRoom = false;
 					transform.parent.GetComponent<CharactersInOut>().walkMom = true;
@@ -139,14 +138,12 @@ public class momManager : MonoBehaviour {
 			}
 			else if(GetComponent<MomDialogue>().jaggedArray[sayWhat][1] == "die")
 			{
-				Text theBird = theBirdIsTheWord.GetComponent<Text>();
-
 				// Waits the normal delay, then starts the slow fade. A slow fade raises the
 				// heartbeat's bleepSpeed before loading scene 5.
 				timer += Time.deltaTime;
 				if(timer > waitTime + tempNo)
 				{
-					theBird.text = null;
+					theBirdIsTheWord.GetComponent<Text>().text = null;
 					
 					GameObject theFade = GameObject.Find("Fade");
 					theFade.GetComponent<fade>().die = true;
