@@ -17,10 +17,9 @@ public class ButtonUpDown : MonoBehaviour {
 
 		if (GameObject.FindGameObjectWithTag ("GameController").GetComponent<CharactersInOut> ().activePeep == false && GameObject.Find("Nurse").GetComponent<NurseManager>().whichTalk<3) {
 			if (GameObject.FindGameObjectWithTag ("GameController").GetComponent<CharactersInOut>().days > 2 && GameObject.FindGameObjectWithTag ("GameController").GetComponent<CharactersInOut>().days< 5) {
-				Vector3 tempBut = transform.position;
 				// Moves 0.05 units per frame, so speed depends on frame rate; it rests between y
 				// 0.98 and 3.6.
-				if (tempBut.y > 0.98f) {
+				if (transform.position.y > 0.98f) {
 					transform.position = new Vector3 (transform.position.x, transform.position.y - 0.05f, transform.position.z);
 				} else {
 					downies = true;
@@ -28,15 +27,13 @@ public class ButtonUpDown : MonoBehaviour {
 					Nurse.GetComponent<NurseManager> ().waitup = false;
 				}
 			} else {
-				Vector3 tempBut = transform.position;
-				if (tempBut.y < 3.6f) {
+				if (transform.position.y < 3.6f) {
 					transform.position = new Vector3 (transform.position.x, transform.position.y + 0.05f, transform.position.z);
 					downies = false;
 				}
 			}
 		} else {
-			Vector3 tempBut = transform.position;
-			if (tempBut.y < 3.6f) {
+			if (transform.position.y < 3.6f) {
 				transform.position = new Vector3 (transform.position.x, transform.position.y + 0.05f, transform.position.z);
 				downies = false;
 			}

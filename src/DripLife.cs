@@ -17,9 +17,8 @@ public class DripLife : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Vector3 de = transform.localScale;
 		// Checked every frame, so the fade flags keep being set until the scene changes.
-		if (de.y <= 0.0f) {
+		if (transform.localScale.y <= 0.0f) {
 			GameObject.Find ("Text").GetComponent<Text> ().text = null;
 			GameObject tempFade=GameObject.Find("Fade");
 			tempFade.GetComponent<fade>().die=true;

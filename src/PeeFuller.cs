@@ -22,10 +22,9 @@ public class PeeFuller : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Vector3 de = transform.localScale;
 		// Compared against the scene height read at Start, not the 0.2 that NurseManager resets
 		// to.
-		if (de.y >= startHeight) {
+		if (transform.localScale.y >= startHeight) {
 			GameObject.Find ("Text").GetComponent<Text> ().text = null;
 			GameObject tempFade=GameObject.Find("Fade");
 			tempFade.GetComponent<fade>().die=true;

@@ -11,7 +11,6 @@ public class TotalVolume : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Every frame, the Scrollbar value from 0 to 1 becomes the global listener volume.
-		float volume = GetComponent<Scrollbar>().value;
-		AudioListener.volume = volume;
+		AudioListener.volume = GetComponent<Scrollbar>().value;
 	}
 }
